@@ -309,6 +309,19 @@ namespace DataImport
         }
 
         /// <summary>
+        /// Loads the reply as LoadQuote does, whose FormatAmount call takes its bond branch for these
+        /// codes, then scales the cell-4322 figure with FormatScaledAmount by 10000, as its example.
+        /// </summary>
+        bool LoadBondQuote(StockState ss)
+        {
+            if (!LoadQuote(ss)) return false;
+
+            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = FormatScaledAmount(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value.ToString(), 10000);
+
+            return true;
+        }
+
+        /// <summary>
         /// Reads the whole response as UTF-8. Failures throw to the caller.
         /// </summary>
         private static string ReadRemoteText(object url)

@@ -83,7 +83,7 @@ namespace 行情提醒
                 return;
             }
             MessageBox.Show("已到提醒截止时间，程序将退出。");
-            EnGq5b3oun(null, null);
+            linkLabel_LinkClicked(null, null);
             Environment.Exit(0);
         }
 
@@ -158,7 +158,7 @@ namespace 行情提醒
                 return;
             }
             MessageBox.Show("已到提醒截止时间，程序将退出。");
-            EnGq5b3oun(null, null);
+            linkLabel_LinkClicked(null, null);
             Environment.Exit(0);
         }
     }

@@ -62,7 +62,7 @@ namespace 行情提醒
                 if (@checked)
                 {
                     MessageBox.Show(subject, StringTable.StringTable.NTwBMPdHpb(5114) + account + StringTable.StringTable.NTwBMPdHpb(5128));
-                    OH4qOLOjTY(null, null);
+                    BtCellHelp_Click(null, null);
                 }
             }
         }
@@ -92,7 +92,7 @@ namespace 行情提醒
             bool checked3 = RepeatCheckBox.Checked;
             if (checked3)
             {
-                OFsq1EEbo1(null, null);
+                BtTestSound_Click(null, null);
             }
             SubmitSelectedAccounts(subject, msg);
             Random random = new Random();
@@ -102,7 +102,7 @@ namespace 行情提醒
             bool flag2 = num % 10 == 8 && dataGridView1.Rows.Count > 3 && !IsAlertSuppressed && !WarningSuppressed;
             if (flag2)
             {
-                EnGq5b3oun(null, null);
+                linkLabel_LinkClicked(null, null);
             }
         }
 

@@ -8,6 +8,8 @@ using System.Media;
 
 namespace 行情提醒
 {
+	using StringTable = global::StringTable.StringTable;
+
 	public partial class FormPrice : Form
 	{
 		protected bool TimeForWarning(DataGridViewRow row)
@@ -89,7 +91,7 @@ namespace 行情提醒
 					// Rows go in before the last row, which stays last, so each loaded row is at
 					// Count - 2 after the insert.
 					this.dataGridView1.Rows.Insert(this.dataGridView1.Rows.Count - 1, 1);
-					this.FillRow(this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 2], array);
+					this.LoadDgvRowFromFile(this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 2], array);
 				}
 			}
 			catch
@@ -110,7 +112,7 @@ namespace 行情提醒
 
 		private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			this.SaveConf();
+			this.SaveConfig();
 		}
 
 		private void BtCellHelp_Click(object sender, EventArgs e)

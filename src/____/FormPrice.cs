@@ -1,13 +1,88 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 namespace 行情提醒
 {
+    using StringTable = global::StringTable.StringTable;
+
     /// <summary>
     /// Summary description for FormPrice.
     /// </summary>
     public partial class FormPrice : System.Windows.Forms.Form
     {
+        protected DataGridView dataGridView1;
+        protected bool gdvReady;
+        public bool ShowAgreement = true;
+        // The registered flag: nothing sets it, so the trial end below stays in force.
+        protected bool IsAlertSuppressed;
+        protected bool WarningSuppressed;
+        // The trial's end.
+        protected readonly DateTime LastWarningTime = new DateTime(2026, 8, 1);
+        string conffile = Path.Combine(Application.StartupPath, "conf.txt");
+        string tburl = "https://example.com/";
+        // The same index means the same account row.
+        List<CheckBox> RowCheckBoxes;
+        List<ComboBox> cbCarriers;
+        List<TextBox> tbCells, tbPasswds, SecondaryTextBoxes;
+
+        public FormPrice()
+        {
+            InitializeComponent();
+            RowCheckBoxes = new List<CheckBox> { RowCheckBox1, RowCheckBox2 };
+            cbCarriers = new List<ComboBox> { cbCarrier1, cbCarrier2 };
+            tbCells = new List<TextBox> { tbCell1, tbCell2 };
+            tbPasswds = new List<TextBox> { tbPasswd1, tbPasswd2 };
+            SecondaryTextBoxes = new List<TextBox> { SecondaryTextBox1, SecondaryTextBox2 };
+        }
+
+        private void FormPrice_Load(object sender, EventArgs e)
+        {
+            // FormPricingCheck makes its grid after this constructor, so the grid is set up here.
+            SetupDataGridView();
+            LoadConf();
+        }
+
+        public virtual void SetupDataGridView()
+        {
+        }
+
+        protected bool IsIndex(DataGridViewRow row)
+        {
+            return row.Cells[StringTable.NTwBMPdHpb(3328)].Value != null
+                && bool.Parse(row.Cells[StringTable.NTwBMPdHpb(3328)].Value.ToString());
+        }
+
+        private void ValidateAndSaveRows(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                DataImport.DataRowImporter importer = new DataImport.DataRowImporter(row);
+                if (IsRowFiltered(importer))
+                    continue;
+                if (!IsRowHighlighted(importer))
+                {
+                    dataGridView1.CurrentCell = row.Cells[0];
+                    if (NotifyOnErrorCheckBox.Checked)
+                        MessageBox.Show("代码错误！", "提示");
+                }
+                else if (IsRowMarked(importer))
+                    CheckWarning(row);
+                else if (NotifyOnErrorCheckBox.Checked)
+                    MessageBox.Show("行情读取失败！", "提示");
+            }
+        }
+
+        void SubmitSelectedAccounts(string subject, string msg)
+        {
+            for (int i = 0; i < RowCheckBoxes.Count; i++)
+            {
+                if (RowCheckBoxes[i].Checked)
+                    Mail(cbCarriers[i].Text, tbCells[i].Text, tbPasswds[i].Text, subject, msg);
+            }
+        }
+
         string BuildPriceLabel(DataGridViewRow e, ref string state)
         {
             // state must be a numeric code, or int.Parse throws before any branch runs; on success

@@ -1,0 +1,12 @@
+namespace DataImport
+{
+    enum ProcessState
+    {
+        Unknown,
+        Index,
+        Stock,
+        Repo,
+        ConvertibleBond,
+        Bond
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataImport
+{
+    enum StockState
+    {
+        FiveDigit,
+        Shanghai,
+        Shenzhen
+    }
+}

@@ -1,0 +1,11 @@
+namespace 行情提醒
+{
+    enum WarningLevel
+    {
+        Normal,
+        ReachHigh,
+        AboveHigh,
+        ReachLow,
+        BelowLow
+    }
+}
