@@ -18,7 +18,7 @@ namespace DataImport
 
         public bool IsValueMissing()
         {
-            if (((DataGridViewRow)row).Cells["代码"].Value == null)
+            if (((DataGridViewRow)row).Cells["Number"].Value == null)
                 return true;
 
             return false;
@@ -32,7 +32,7 @@ namespace DataImport
         {
             string stockNo;
 
-            stockNo = ((DataGridViewRow)row).Cells["代码"].Value.ToString().Trim();
+            stockNo = ((DataGridViewRow)row).Cells["Number"].Value.ToString().Trim();
             if (stockNo.Length != 5 && stockNo.Length != 6) return false;
 
             try

@@ -149,12 +149,12 @@ namespace 行情提醒
         {
             string line = row.Cells["Number"].Value.ToString().Trim();
             bool indexable = IsIndex(row);
-            string msg = line + "Index" + indexable.ToString() + "Index";
+            string msg = line + "," + indexable.ToString() + ",";
             if (row.Cells["DgvColContractCycle"].Value != null)
             {
                 msg += row.Cells["DgvColContractCycle"].Value.ToString().Trim();
             }
-            msg += "Index";
+            msg += ",";
             if (row.Cells["DgvColParityDiff"].Value != null)
             {
                 msg += row.Cells["DgvColParityDiff"].Value.ToString().Trim();
