@@ -37,5 +37,46 @@ namespace QuoteReminder.Tests
                 Assert.Equal("20", row.Cells["DgvColParityDiff"].Value);
             }
         }
+
+        [Fact]
+        public void SettingsSavedBeforeTheTrialEndAreNotAppliedAndTheWindowStillOpens()
+        {
+            using (FormPricingCheck form = Ui.Create(Settings.Replace("2026-09-01", "2026-07-31")))
+            {
+                Assert.IsType<FormAgreement>(Ui.Dialogs(form.Show).Single());
+
+                Assert.True(form.Visible);
+                Assert.False(Ui.Control<CheckBox>(form, "ReminderCheckBox").Checked);
+                Assert.Equal(10, Ui.Control<NumericUpDown>(form, "WarningIntervalBox").Value);
+                Assert.True(form.ShowAgreement);
+            }
+        }
+
+        [Fact]
+        public void TickingNotShowAgainInTheAgreementStopsItShowing()
+        {
+            using (FormPricingCheck form = Ui.Create(null))
+            {
+                var dialogs = Ui.Dialogs(form.Show, f => ((FormAgreement)f).checkBoxNotShowAgain.Checked = true);
+
+                Assert.IsType<FormAgreement>(dialogs.Single());
+                Assert.False(form.ShowAgreement);
+            }
+        }
+
+        [Fact]
+        public void HelpButtonOpensTheCellHelpDialog()
+        {
+            using (FormPricingCheck form = Ui.Create(Settings))
+            {
+                Ui.Dialogs(form.Show);
+
+                Form owner = null;
+                Form help = Ui.Dialogs(Ui.Control<Button>(form, "BtCellHelp").PerformClick, f => owner = f.Owner).Single();
+
+                Assert.IsType<FormCellHelp>(help);
+                Assert.Same(form, owner);
+            }
+        }
     }
 }
