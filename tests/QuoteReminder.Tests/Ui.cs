@@ -23,7 +23,8 @@ namespace QuoteReminder.Tests
         public static FormPricingCheck Create(string conf)
         {
             FormPricingCheck form = new FormPricingCheck();
-            // The program keeps it beside its .exe; under the test host that is the host's own folder.
+            // The program keeps it beside its .exe, which under the test host is the SDK's folder; the
+            // tests keep theirs in their own output folder.
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "conf.txt");
             typeof(FormPrice).GetField("conffile", Any).SetValue(form, file);
             if (conf == null)
