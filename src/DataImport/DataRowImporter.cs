@@ -134,11 +134,13 @@ namespace DataImport
 
             str = StringTable.StringTable.NTwBMPdHpb(3354) + code + StringTable.StringTable.NTwBMPdHpb(3632);
             webReq = (HttpWebRequest)WebRequest.Create(str);
-            webResp = (HttpWebResponse)webReq.GetResponse();
-            sm = webResp.GetResponseStream();
-            Encoding encoding = Encoding.UTF8;
-            sr = new StreamReader(sm, encoding);
-            rs = sr.ReadToEnd();
+            using (webResp = (HttpWebResponse)webReq.GetResponse())
+            {
+                sm = webResp.GetResponseStream();
+                Encoding encoding = Encoding.UTF8;
+                using (sr = new StreamReader(sm, encoding))
+                    rs = sr.ReadToEnd();
+            }
             rsArray = rs.Split(new char[] { ',', ' ' });
 
             // The five-digit reply must split on commas and spaces into exactly 52 fields; any
@@ -333,11 +335,13 @@ namespace DataImport
             string ret;
 
             webReq = (HttpWebRequest)WebRequest.Create((string)url);
-            webResp = (HttpWebResponse)webReq.GetResponse();
-            sm = webResp.GetResponseStream();
-            Encoding encoding = Encoding.UTF8;
-            sr = new StreamReader(sm, encoding);
-            ret = sr.ReadToEnd();
+            using (webResp = (HttpWebResponse)webReq.GetResponse())
+            {
+                sm = webResp.GetResponseStream();
+                Encoding encoding = Encoding.UTF8;
+                using (sr = new StreamReader(sm, encoding))
+                    ret = sr.ReadToEnd();
+            }
 
             return ret;
         }

@@ -13,10 +13,13 @@ namespace 行情提醒
         private void FetchPriceAndAlert(String url, DataGridViewRow dgr_price)
         {
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-            HttpWebResponse wq = (HttpWebResponse)req.GetResponse();
-            Stream rsp = wq.GetResponseStream();
-            StreamReader rspreader = new StreamReader(rsp, System.Text.Encoding.UTF8);
-            String strRep = rspreader.ReadToEnd();
+            String strRep;
+            using (HttpWebResponse wq = (HttpWebResponse)req.GetResponse())
+            {
+                Stream rsp = wq.GetResponseStream();
+                using (StreamReader rspreader = new StreamReader(rsp, System.Text.Encoding.UTF8))
+                    strRep = rspreader.ReadToEnd();
+            }
             // The page is split on quotes and spaces. Only a token count of 104 or 112 is
             // accepted. The two layouts differ only in where the time sits (tokens 99/100 or
             // 103/104); every later index is the same for both.
@@ -90,10 +93,13 @@ namespace 行情提醒
         private void ProcessQuoteRow(String url, DataGridViewRow dgr_price)
         {
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-            HttpWebResponse wq = (HttpWebResponse)req.GetResponse();
-            Stream rsp = wq.GetResponseStream();
-            StreamReader rspreader = new StreamReader(rsp, System.Text.Encoding.UTF8);
-            String strRep = rspreader.ReadToEnd();
+            String strRep;
+            using (HttpWebResponse wq = (HttpWebResponse)req.GetResponse())
+            {
+                Stream rsp = wq.GetResponseStream();
+                using (StreamReader rspreader = new StreamReader(rsp, System.Text.Encoding.UTF8))
+                    strRep = rspreader.ReadToEnd();
+            }
             // This source is comma-separated and must yield exactly 52 tokens. Any other count
             // throws before the row is touched.
             String[] EURdetail = strRep.Split(',', ' ');
@@ -126,16 +132,16 @@ namespace 行情提醒
                 Decimal rate = Convert.ToDecimal(EURdetail[37]);
                 if (rate >= 100000000)
                 {
-                    dgr_price.Cells["tp2"].Value = (rate / 100000000).ToString("##0.00===") + "万亿";
+                    dgr_price.Cells["tp2"].Value = (rate / 100000000).ToString("##0.00") + "亿";
                 }
                 else if (rate >= 10000)
                 {
                     // For example, a rate of 250000 is shown as 25.00 followed by 万.
-                    dgr_price.Cells["tp2"].Value = (rate / 10000).ToString("##0.00===") + "万";
+                    dgr_price.Cells["tp2"].Value = (rate / 10000).ToString("##0.00") + "万";
                 }
                 else
                 {
-                    dgr_price.Cells["tp2"].Value = rate.ToString("##0.00===");
+                    dgr_price.Cells["tp2"].Value = rate.ToString("##0.00");
                 }
             }
             catch

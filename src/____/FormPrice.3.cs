@@ -43,27 +43,34 @@ namespace 行情提醒
             // SmtpClient.Timeout is in milliseconds, so this is 10 seconds.
             smtpClient.Timeout = 10000;
             MailMessage mailMessage = new MailMessage();
-            mailMessage.From = new MailAddress(address, address);
-            mailMessage.To.Add(address);
-            mailMessage.Body = msg;
-            mailMessage.BodyEncoding = Encoding.UTF8;
-            mailMessage.Priority = MailPriority.High;
-            mailMessage.Subject = subject;
-            mailMessage.IsBodyHtml = false;
             try
             {
+                // A carrier text that matches none of the carriers leaves the address empty, and
+                // MailAddress throws; that is handled like a failed send.
+                mailMessage.From = new MailAddress(address, address);
+                mailMessage.To.Add(address);
+                mailMessage.Body = msg;
+                mailMessage.BodyEncoding = Encoding.UTF8;
+                mailMessage.Priority = MailPriority.High;
+                mailMessage.Subject = subject;
+                mailMessage.IsBodyHtml = false;
                 smtpClient.Send(mailMessage);
             }
             catch
             {
-                // Any send failure is swallowed here. The user only hears of it when
-                // NotifyOnErrorCheckBox is checked.
+                // Any failure to address or send the mail is swallowed here. The user only hears
+                // of it when NotifyOnErrorCheckBox is checked.
                 bool @checked = NotifyOnErrorCheckBox.Checked;
                 if (@checked)
                 {
                     MessageBox.Show(subject, StringTable.StringTable.NTwBMPdHpb(5114) + account + StringTable.StringTable.NTwBMPdHpb(5128));
                     BtCellHelp_Click(null, null);
                 }
+            }
+            finally
+            {
+                mailMessage.Dispose();
+                smtpClient.Dispose();
             }
         }
 

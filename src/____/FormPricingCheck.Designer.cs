@@ -79,9 +79,8 @@ namespace 行情提醒
         private void StartWarning(DataGridViewRow row, WarningLevel level, decimal price, string code, string name)
         {
             string message = code + name + "现价" + price + "，";
-            if (row.Cells["DgvColParityDiff"].Value != null && row.Cells["DgvColParityDiff"].Value.ToString().Trim().Length > 0)
+            if (row.Cells["DgvColParityDiff"].Value != null && decimal.TryParse(row.Cells["DgvColParityDiff"].Value.ToString(), out decimal highPrice))
             {
-                decimal highPrice = decimal.Parse(row.Cells["DgvColParityDiff"].Value.ToString());
                 if (highPrice == price)
                 {
                     if (level != WarningLevel.ReachHigh)
@@ -103,9 +102,8 @@ namespace 行情提醒
                     return;
                 }
             }
-            if (row.Cells["DgvColContractCycle"].Value != null && row.Cells["DgvColContractCycle"].Value.ToString().Trim().Length > 0)
+            if (row.Cells["DgvColContractCycle"].Value != null && decimal.TryParse(row.Cells["DgvColContractCycle"].Value.ToString(), out decimal lowPrice))
             {
-                decimal lowPrice = decimal.Parse(row.Cells["DgvColContractCycle"].Value.ToString());
                 if (lowPrice == price)
                 {
                     if (level != WarningLevel.ReachLow)
@@ -190,9 +188,8 @@ namespace 行情提醒
                         MessageBox.Show("只能设置数字格式！", "提示");
                         return;
                     }
-                    if (row.Cells["DgvColParityDiff"].Value != null && row.Cells["DgvColParityDiff"].Value.ToString().Trim().Length > 0)
+                    if (row.Cells["DgvColParityDiff"].Value != null && decimal.TryParse(row.Cells["DgvColParityDiff"].Value.ToString(), out decimal value))
                     {
-                        decimal value = decimal.Parse(row.Cells["DgvColParityDiff"].Value.ToString());
                         if (value <= price)
                         {
                             MessageBox.Show("上限价格必须大于下限价格！", "提示");
@@ -222,9 +219,8 @@ namespace 行情提醒
                         MessageBox.Show("只能设置数字格式！", "提示");
                         return;
                     }
-                    if (row.Cells["DgvColContractCycle"].Value != null && row.Cells["DgvColContractCycle"].Value.ToString().Trim().Length > 0)
+                    if (row.Cells["DgvColContractCycle"].Value != null && decimal.TryParse(row.Cells["DgvColContractCycle"].Value.ToString(), out decimal value))
                     {
-                        decimal value = decimal.Parse(row.Cells["DgvColContractCycle"].Value.ToString());
                         if (price <= value)
                         {
                             MessageBox.Show("上限价格必须大于下限价格！", "提示");

@@ -14,6 +14,7 @@ namespace 行情提醒
                 // The flag is the inverse of the "don't show again" box, so ticking it stops the
                 // agreement from appearing on later loads.
                 ShowAgreement = !formAgreement.checkBoxNotShowAgain.Checked;
+                formAgreement.Dispose();
             }
         }
 

@@ -31,6 +31,21 @@ namespace QuoteReminder.Tests
         }
 
         [Fact]
+        public void ALimitLeftNonNumericIsNotComparedWithTheOtherLimit()
+        {
+            using (FormPricingCheck form = Ui.Create(WindowTests.Settings + "600000,False,10,20\n"))
+            {
+                Ui.Dialogs(form.Show);
+                DataGridViewRow row = Ui.Grid(form).Rows[0];
+
+                Assert.Equal(new[] { "只能设置数字格式！" }, Ui.Messages(() => row.Cells["DgvColParityDiff"].Value = "x"));
+                Assert.Empty(Ui.Messages(() => row.Cells["DgvColContractCycle"].Value = "15"));
+                Assert.Equal(new[] { "只能设置数字格式！" }, Ui.Messages(() => row.Cells["DgvColContractCycle"].Value = "y"));
+                Assert.Empty(Ui.Messages(() => row.Cells["DgvColParityDiff"].Value = "25"));
+            }
+        }
+
+        [Fact]
         public void RowUpAndDownMoveTheCurrentRowWithinTheRows()
         {
             using (FormPricingCheck form = Ui.Create(WindowTests.Settings))

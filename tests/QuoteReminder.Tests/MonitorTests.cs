@@ -83,5 +83,23 @@ namespace QuoteReminder.Tests
                 Assert.Equal(new[] { "行情读取失败！" }, Ui.Messages(() => Ui.Call(form, "timer2_Tick", null, null)));
             }
         }
+
+        [Fact]
+        public void MailToAnAccountOfAnUnknownCarrierIsReportedAsNotSent()
+        {
+            // The ticked account row's carrier is "carrier", which names no known carrier.
+            using (FormPricingCheck form = Ui.Create(WindowTests.Settings))
+            {
+                Ui.Dialogs(form.Show);
+                CheckBox notify = Ui.Control<CheckBox>(form, "NotifyOnErrorCheckBox");
+
+                Assert.Empty(Ui.Dialogs(() => Ui.Call(form, "SubmitSelectedAccounts", "subject", "msg")));
+                notify.Checked = true;
+                var dialogs = Ui.Dialogs(() => Ui.Call(form, "SubmitSelectedAccounts", "subject", "msg"));
+
+                Assert.Equal(2, dialogs.Count);
+                Assert.IsType<FormCellHelp>(dialogs[1]);
+            }
+        }
     }
 }
