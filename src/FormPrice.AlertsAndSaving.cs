@@ -96,7 +96,7 @@ namespace 行情提醒
                 FormMsg formMsg = new FormMsg(row.Cells[StringTable.StringTable.NTwBMPdHpb(4166)].Value.ToString() + StringTable.StringTable.NTwBMPdHpb(5144) + subject + StringTable.StringTable.NTwBMPdHpb(5166), msg);
                 formMsg.ShowDialog();
             }
-            bool checked3 = RepeatCheckBox.Checked;
+            bool checked3 = SoundCheckBox.Checked;
             if (checked3)
             {
                 BtTestSound_Click(null, null);
@@ -174,11 +174,11 @@ namespace 行情提醒
             streamWriter.WriteLine(text);
             bool @checked = ReminderCheckBox.Checked;
             // Fields on a line are joined with the same separator. The loader must split them in
-            // this exact order: reminder, repeat, then the numeric value.
+            // this exact order: reminder, sound, then the minutes between repeated alerts.
             text = @checked.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
-            bool checked2 = RepeatCheckBox.Checked;
+            bool checked2 = SoundCheckBox.Checked;
             text = text + checked2.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
-            decimal value = q2S6uprf3a.Value;
+            decimal value = RepeatMinutesBox.Value;
             text = text + value.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
             streamWriter.WriteLine(text);
             // The count comes from RowCheckBoxes, so tbCells, SecondaryTextBoxes, cbCarriers and
@@ -234,9 +234,9 @@ namespace 行情提醒
             // The base offset is 30, so the controls move right by 30, 90 and 60 pixels to fill
             // the space of the hidden panel. Calling this twice shifts them again.
             int num = 30;
-            RepeatCheckBox.Location = new Point(RepeatCheckBox.Location.X + num, RepeatCheckBox.Location.Y);
-            SecondaryButton.Location = new Point(SecondaryButton.Location.X + num * 3, SecondaryButton.Location.Y);
-            lemqNJu2Pm.Location = new Point(lemqNJu2Pm.Location.X + num * 2, lemqNJu2Pm.Location.Y);
+            SoundCheckBox.Location = new Point(SoundCheckBox.Location.X + num, SoundCheckBox.Location.Y);
+            BtSound.Location = new Point(BtSound.Location.X + num * 3, BtSound.Location.Y);
+            BtTestSound.Location = new Point(BtTestSound.Location.X + num * 2, BtTestSound.Location.Y);
         }
     }
 }

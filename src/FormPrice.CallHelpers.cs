@@ -221,10 +221,6 @@ namespace 行情提醒
         {
             return ((WebResponse)e).GetResponseStream();
         }
-        /// <summary>
-        /// Encoding.Default is the machine's ANSI code page on .NET Framework, so the same response
-        /// bytes can decode to different text on machines with different regional settings.
-        /// </summary>
         internal static object ReadAllText(object e)
         {
             return ((TextReader)e).ReadToEnd();
@@ -270,6 +266,10 @@ namespace 行情提醒
         {
             return ((Stream)e).Read((byte[])o, v, w);
         }
+        /// <summary>
+        /// Encoding.Default is the machine's ANSI code page on .NET Framework, so the same response
+        /// bytes can decode to different text on machines with different regional settings.
+        /// </summary>
         internal static object GetDefaultEncoding()
         {
             return System.Text.Encoding.Default;
@@ -309,11 +309,11 @@ namespace 行情提醒
         {
             return ((System.Collections.IEnumerator)e).Current;
         }
-        internal static bool IsRowFiltered(object e)
+        internal static bool IsValueMissing(object e)
         {
             return ((DataImport.DataRowImporter)e).IsValueMissing();
         }
-        internal static bool IsRowHighlighted(object e)
+        internal static bool TryStoreValue(object e)
         {
             return ((DataImport.DataRowImporter)e).TryStoreValue();
         }
@@ -325,7 +325,7 @@ namespace 行情提醒
         {
             ((DataGridView)e).CurrentCell = (DataGridViewCell)o;
         }
-        internal static bool IsRowMarked(object e)
+        internal static bool ProcessRow(object e)
         {
             return ((DataImport.DataRowImporter)e).ProcessRow();
         }
@@ -341,7 +341,7 @@ namespace 行情提醒
         {
             return ((Control)e).Focus();
         }
-        internal static void ShowCellHelp(object e, object o)
+        internal static void SetHelpCell(object e, object o)
         {
             ((FormCellHelp)e).SetCell((string)o);
         }

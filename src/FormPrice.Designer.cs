@@ -11,11 +11,11 @@ namespace 行情提醒
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.CheckBox ReminderCheckBox;
-        private System.Windows.Forms.CheckBox RepeatCheckBox;
-        private System.Windows.Forms.Button lemqNJu2Pm;
-        private System.Windows.Forms.Button SecondaryButton;
+        private System.Windows.Forms.CheckBox SoundCheckBox;
+        private System.Windows.Forms.Button BtTestSound;
+        private System.Windows.Forms.Button BtSound;
         protected System.Windows.Forms.Label label6;
-        private System.Windows.Forms.NumericUpDown q2S6uprf3a;
+        private System.Windows.Forms.NumericUpDown RepeatMinutesBox;
         private System.Windows.Forms.Panel WarningPanel;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.NumericUpDown WarningIntervalBox;
@@ -54,11 +54,11 @@ namespace 行情提醒
         {
             components = new System.ComponentModel.Container();
             ReminderCheckBox = new CheckBox();
-            RepeatCheckBox = new CheckBox();
-            lemqNJu2Pm = new Button();
-            SecondaryButton = new Button();
+            SoundCheckBox = new CheckBox();
+            BtTestSound = new Button();
+            BtSound = new Button();
             label6 = new Label();
-            q2S6uprf3a = new NumericUpDown();
+            RepeatMinutesBox = new NumericUpDown();
             WarningPanel = new Panel();
             label1 = new Label();
             WarningIntervalBox = new NumericUpDown();
@@ -86,7 +86,7 @@ namespace 行情提醒
             linkLabel = new LinkLabel();
             refreshTimer = new System.Windows.Forms.Timer(components);
             openFileDialog = new OpenFileDialog();
-            ((System.ComponentModel.ISupportInitialize)q2S6uprf3a).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)RepeatMinutesBox).BeginInit();
             ((System.ComponentModel.ISupportInitialize)WarningIntervalBox).BeginInit();
             WarningPanel.SuspendLayout();
             SuspendLayout();
@@ -122,28 +122,28 @@ namespace 行情提醒
             WarningIntervalBox.Size = new Size(65, 21);
             WarningIntervalBox.Value = 10;
             // 
-            // RepeatCheckBox
+            // SoundCheckBox
             // 
-            RepeatCheckBox.Location = new Point(310, 12);
-            RepeatCheckBox.Name = "RepeatCheckBox";
-            RepeatCheckBox.Size = new Size(90, 24);
-            RepeatCheckBox.Text = "声音提醒";
+            SoundCheckBox.Location = new Point(310, 12);
+            SoundCheckBox.Name = "SoundCheckBox";
+            SoundCheckBox.Size = new Size(90, 24);
+            SoundCheckBox.Text = "声音提醒";
             // 
-            // lemqNJu2Pm
+            // BtTestSound
             // 
-            lemqNJu2Pm.Location = new Point(405, 10);
-            lemqNJu2Pm.Name = "lemqNJu2Pm";
-            lemqNJu2Pm.Size = new Size(75, 26);
-            lemqNJu2Pm.Text = "试听";
-            lemqNJu2Pm.Click += new EventHandler(BtTestSound_Click);
+            BtTestSound.Location = new Point(405, 10);
+            BtTestSound.Name = "BtTestSound";
+            BtTestSound.Size = new Size(75, 26);
+            BtTestSound.Text = "试听";
+            BtTestSound.Click += new EventHandler(BtTestSound_Click);
             // 
-            // SecondaryButton
+            // BtSound
             // 
-            SecondaryButton.Location = new Point(485, 10);
-            SecondaryButton.Name = "SecondaryButton";
-            SecondaryButton.Size = new Size(75, 26);
-            SecondaryButton.Text = "选择声音";
-            SecondaryButton.Click += new EventHandler(BtSound_Click);
+            BtSound.Location = new Point(485, 10);
+            BtSound.Name = "BtSound";
+            BtSound.Size = new Size(75, 26);
+            BtSound.Text = "选择声音";
+            BtSound.Click += new EventHandler(BtSound_Click);
             // 
             // label6
             // 
@@ -152,13 +152,13 @@ namespace 行情提醒
             label6.Size = new Size(160, 20);
             label6.Text = "同一行重复提醒间隔（分钟）";
             // 
-            // q2S6uprf3a
+            // RepeatMinutesBox
             // 
-            q2S6uprf3a.Location = new Point(745, 12);
-            q2S6uprf3a.Maximum = 1440;
-            q2S6uprf3a.Name = "q2S6uprf3a";
-            q2S6uprf3a.Size = new Size(65, 21);
-            q2S6uprf3a.Value = 5;
+            RepeatMinutesBox.Location = new Point(745, 12);
+            RepeatMinutesBox.Maximum = 1440;
+            RepeatMinutesBox.Name = "RepeatMinutesBox";
+            RepeatMinutesBox.Size = new Size(65, 21);
+            RepeatMinutesBox.Value = 5;
             // 
             // checkBoxAlert
             // 
@@ -316,7 +316,7 @@ namespace 行情提醒
             // 
             // refreshTimer
             // 
-            refreshTimer.Tick += new EventHandler(timer2_Tick);
+            refreshTimer.Tick += new EventHandler(refreshTimer_Tick);
             // 
             // FormPrice
             // 
@@ -324,11 +324,11 @@ namespace 行情提醒
             ClientSize = new Size(954, 520);
             Controls.Add(ReminderCheckBox);
             Controls.Add(WarningPanel);
-            Controls.Add(RepeatCheckBox);
-            Controls.Add(lemqNJu2Pm);
-            Controls.Add(SecondaryButton);
+            Controls.Add(SoundCheckBox);
+            Controls.Add(BtTestSound);
+            Controls.Add(BtSound);
             Controls.Add(label6);
-            Controls.Add(q2S6uprf3a);
+            Controls.Add(RepeatMinutesBox);
             Controls.Add(checkBoxAlert);
             Controls.Add(NotifyOnErrorCheckBox);
             Controls.Add(checkBoxOptionThree);
@@ -355,7 +355,7 @@ namespace 行情提醒
             Text = "行情提醒";
             FormClosing += new FormClosingEventHandler(FormMain_FormClosing);
             Load += new EventHandler(FormPrice_Load);
-            ((System.ComponentModel.ISupportInitialize)q2S6uprf3a).EndInit();
+            ((System.ComponentModel.ISupportInitialize)RepeatMinutesBox).EndInit();
             ((System.ComponentModel.ISupportInitialize)WarningIntervalBox).EndInit();
             WarningPanel.ResumeLayout(false);
             ResumeLayout(false);

@@ -22,12 +22,12 @@ namespace 行情提醒
 			{
 				return true;
 			}
-			DateTime t = Convert.ToDateTime(row.Cells[StringTable.NTwBMPdHpb(5172)].Value.ToString());
-			DateTime obj = Convert.ToDateTime(row.Cells[StringTable.NTwBMPdHpb(4110)].Value.ToString());
+			DateTime lastAlertTime = Convert.ToDateTime(row.Cells[StringTable.NTwBMPdHpb(5172)].Value.ToString());
+			DateTime quoteTime = Convert.ToDateTime(row.Cells[StringTable.NTwBMPdHpb(4110)].Value.ToString());
 			// Due only when the cell-4110 time has reached the cell-5172 time plus the spinner's
 			// minutes, e.g. 10:00 plus 5 is due from 10:05 on; an empty or null cell-5172 counts
 			// as due at once.
-			return obj >= t.AddMinutes((double)this.q2S6uprf3a.Value);
+			return quoteTime >= lastAlertTime.AddMinutes((double)this.RepeatMinutesBox.Value);
 		}
 
 		private void LoadConf()
@@ -55,29 +55,29 @@ namespace 行情提醒
 				char[] array2 = new char[]{','};
 				array = text3.Split(array2);
 				this.ReminderCheckBox.Checked = Convert.ToBoolean(array[0]);
-				this.RepeatCheckBox.Checked = Convert.ToBoolean(array[1]);
-				this.q2S6uprf3a.Value = Convert.ToDecimal(array[2]);
+				this.SoundCheckBox.Checked = Convert.ToBoolean(array[1]);
+				this.RepeatMinutesBox.Value = Convert.ToDecimal(array[2]);
 				// One line is read per row checkbox, so the file must list rows in the same order
 				// and count as RowCheckBoxes; a short file fails on a null line and lands in the
 				// catch.
 				for (int i = 0; i < this.RowCheckBoxes.Count; i = i + 1)
 				{
 					CheckBox checkBox = this.RowCheckBoxes[i];
-					TextBox textBox = this.tbCells[i];
-					TextBox textBox2 = this.SecondaryTextBoxes[i];
-					ComboBox comboBox = this.cbCarriers[i];
-					TextBox textBox3 = this.tbPasswds[i];
+					TextBox cellBox = this.tbCells[i];
+					TextBox secondaryBox = this.SecondaryTextBoxes[i];
+					ComboBox carrierBox = this.cbCarriers[i];
+					TextBox passwdBox = this.tbPasswds[i];
 					text = (string)streamReader.ReadLine();
 					string text4 = text;
 					array2 = new char[]{','};
 					array = text4.Split(array2);
 					checkBox.Checked = Convert.ToBoolean(array[0]);
-					comboBox.Text = array[1];
-					textBox.Text = array[2];
+					carrierBox.Text = array[1];
+					cellBox.Text = array[2];
 					// The fourth field is Base64 of UTF-8 text and must decode cleanly, or the
 					// whole load stops here.
-					textBox3.Text = Encoding.UTF8.GetString(Convert.FromBase64String(array[3]));
-					textBox2.Text = array[4];
+					passwdBox.Text = Encoding.UTF8.GetString(Convert.FromBase64String(array[3]));
+					secondaryBox.Text = array[4];
 				}
 				text = (string)streamReader.ReadLine();
 				this.WarningIntervalBox.Value = Convert.ToDecimal(text);
@@ -122,7 +122,7 @@ namespace 行情提醒
 			formCellHelp.Dispose();
 		}
 
-		private void timer2_Tick(object sender, EventArgs e)
+		private void refreshTimer_Tick(object sender, EventArgs e)
 		{
 			// The timer is off while rows are checked and saved, so ticks do not pile up during
 			// the work.

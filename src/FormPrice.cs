@@ -59,15 +59,15 @@ namespace 行情提醒
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 DataImport.DataRowImporter importer = new DataImport.DataRowImporter(row);
-                if (IsRowFiltered(importer))
+                if (IsValueMissing(importer))
                     continue;
-                if (!IsRowHighlighted(importer))
+                if (!TryStoreValue(importer))
                 {
                     dataGridView1.CurrentCell = row.Cells[0];
                     if (NotifyOnErrorCheckBox.Checked)
                         MessageBox.Show("代码错误！", "提示");
                 }
-                else if (IsRowMarked(importer))
+                else if (ProcessRow(importer))
                     CheckWarning(row);
                 else if (NotifyOnErrorCheckBox.Checked)
                     MessageBox.Show("行情读取失败！", "提示");

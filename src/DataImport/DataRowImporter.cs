@@ -51,31 +51,31 @@ namespace DataImport
 
         StockState GetStockState(ref ProcessState state)
         {
-            int priceDig;
-            bool hasPriceRem;
+            int codeNumber;
+            bool isIndex;
 
             // A five-digit code skips every numeric range test below and is handled as its own
             // kind.
             if (code.Length == 5) return StockState.FiveDigit;
 
-            priceDig = int.Parse(code);
+            codeNumber = int.Parse(code);
 
-            hasPriceRem = false;
+            isIndex = false;
             if (((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(3328)].Value != null)
-                hasPriceRem = bool.Parse(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(3328)].Value.ToString());
+                isIndex = bool.Parse(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(3328)].Value.ToString());
 
             // When the flag cell is true, the code is read as an index no matter its range; 300000
             // and above go to Shenzhen.
-            if (hasPriceRem)
+            if (isIndex)
             {
                 state = ProcessState.Index;
-                if (priceDig >= 300000) return StockState.Shenzhen;
+                if (codeNumber >= 300000) return StockState.Shenzhen;
                 return StockState.Shanghai;
             }
 
             // The order of these tests matters: repo prefixes are checked before the range test,
             // and the bond prefixes are only reached for codes from 110000 to 139999.
-            if (priceDig > 400000)
+            if (codeNumber > 400000)
             {
                 state = ProcessState.Stock;
                 return StockState.Shanghai;
@@ -94,7 +94,7 @@ namespace DataImport
 
             // Outside 110000 to 139999, a code that is at most 400000 and matches no repo prefix
             // is taken as a Shenzhen stock.
-            if (priceDig < 110000 || priceDig >= 140000)
+            if (codeNumber < 110000 || codeNumber >= 140000)
             {
                 state = ProcessState.Stock;
                 return StockState.Shenzhen;

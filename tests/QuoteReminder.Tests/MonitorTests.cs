@@ -78,9 +78,9 @@ namespace QuoteReminder.Tests
                 Ui.Dialogs(form.Show);
                 CheckBox notify = Ui.Control<CheckBox>(form, "NotifyOnErrorCheckBox");
 
-                Assert.Empty(Ui.Messages(() => Ui.Call(form, "timer2_Tick", null, null)));
+                Assert.Empty(Ui.Messages(() => Ui.Call(form, "refreshTimer_Tick", null, null)));
                 notify.Checked = true;
-                Assert.Equal(new[] { "行情读取失败！" }, Ui.Messages(() => Ui.Call(form, "timer2_Tick", null, null)));
+                Assert.Equal(new[] { "行情读取失败！" }, Ui.Messages(() => Ui.Call(form, "refreshTimer_Tick", null, null)));
             }
         }
 

@@ -21,8 +21,8 @@ namespace QuoteReminder.Tests
                 Assert.Same(Ui.Get<DataGridView>(form, "dataGridView"), Ui.Grid(form));
                 Assert.Equal(new Size(960, 600), form.Size);
                 Assert.True(Ui.Control<CheckBox>(form, "ReminderCheckBox").Checked);
-                Assert.False(Ui.Control<CheckBox>(form, "RepeatCheckBox").Checked);
-                Assert.Equal(7, Ui.Control<NumericUpDown>(form, "q2S6uprf3a").Value);
+                Assert.False(Ui.Control<CheckBox>(form, "SoundCheckBox").Checked);
+                Assert.Equal(7, Ui.Control<NumericUpDown>(form, "RepeatMinutesBox").Value);
                 Assert.True(Ui.Control<CheckBox>(form, "RowCheckBox1").Checked);
                 Assert.Equal("carrier", Ui.Control<ComboBox>(form, "cbCarrier1").Text);
                 Assert.Equal("13800000000", Ui.Control<TextBox>(form, "tbCell1").Text);
