@@ -60,8 +60,7 @@ namespace 行情提醒
             {
                 // Any failure to address or send the mail is swallowed here. The user only hears
                 // of it when NotifyOnErrorCheckBox is checked.
-                bool @checked = NotifyOnErrorCheckBox.Checked;
-                if (@checked)
+                if (NotifyOnErrorCheckBox.Checked)
                 {
                     MessageBox.Show(subject, StringTable.StringTable.NTwBMPdHpb(5114) + account + StringTable.StringTable.NTwBMPdHpb(5128));
                     BtCellHelp_Click(null, null);
@@ -76,8 +75,7 @@ namespace 行情提醒
 
         protected void ShowWarning(string subject, string msg, DataGridViewRow row)
         {
-            bool flag = row.Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value != null;
-            if (flag)
+            if (row.Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value != null)
             {
                 // When the row has a value in that cell, it prefixes the message and is also
                 // copied into another cell. Otherwise the current time is used as the prefix.
@@ -88,16 +86,14 @@ namespace 行情提醒
             {
                 msg = StringTable.StringTable.NTwBMPdHpb(5144) + DateTime.Now.ToString(StringTable.StringTable.NTwBMPdHpb(5150)) + StringTable.StringTable.NTwBMPdHpb(5166) + msg;
             }
-            bool checked2 = ReminderCheckBox.Checked;
-            if (checked2)
+            if (ReminderCheckBox.Checked)
             {
                 // ShowDialog blocks until the reminder window closes, so the later steps,
                 // including mail sending, wait for the user.
                 FormMsg formMsg = new FormMsg(row.Cells[StringTable.StringTable.NTwBMPdHpb(4166)].Value.ToString() + StringTable.StringTable.NTwBMPdHpb(5144) + subject + StringTable.StringTable.NTwBMPdHpb(5166), msg);
                 formMsg.ShowDialog();
             }
-            bool checked3 = SoundCheckBox.Checked;
-            if (checked3)
+            if (SoundCheckBox.Checked)
             {
                 BtTestSound_Click(null, null);
             }
@@ -120,8 +116,7 @@ namespace 行情提醒
         protected void RefreshDataGridViewColor(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewColumn column = dataGridView1.Columns[StringTable.StringTable.NTwBMPdHpb(4302)];
-            bool flag = column != null && e.ColumnIndex == column.Index;
-            if (flag)
+            if (column != null && e.ColumnIndex == column.Index)
             {
                 DataGridViewRow dataGridViewRow = dataGridView1.Rows[e.RowIndex];
                 string text = dataGridViewRow.Cells[e.ColumnIndex].Value.ToString();
@@ -172,14 +167,11 @@ namespace 行情提醒
                 Size.Height
             });
             streamWriter.WriteLine(text);
-            bool @checked = ReminderCheckBox.Checked;
             // Fields on a line are joined with the same separator. The loader must split them in
             // this exact order: reminder, sound, then the minutes between repeated alerts.
-            text = @checked.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
-            bool checked2 = SoundCheckBox.Checked;
-            text = text + checked2.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
-            decimal value = RepeatMinutesBox.Value;
-            text = text + value.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
+            text = ReminderCheckBox.Checked.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
+            text = text + SoundCheckBox.Checked.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
+            text = text + RepeatMinutesBox.Value.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
             streamWriter.WriteLine(text);
             // The count comes from RowCheckBoxes, so tbCells, SecondaryTextBoxes, cbCarriers and
             // tbPasswds need at least as many entries. The same index means the same account row.
@@ -193,8 +185,7 @@ namespace 行情提醒
                 // The password is written as Base64 of its UTF-8 bytes, so the reader must decode
                 // Base64 and then UTF-8.
                 string passwd = Convert.ToBase64String(Encoding.UTF8.GetBytes(passwdBox.Text));
-                bool checked3 = checkBox.Checked;
-                text = checked3.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
+                text = checkBox.Checked.ToString() + StringTable.StringTable.NTwBMPdHpb(5212);
                 text = text + carrierBox.Text + StringTable.StringTable.NTwBMPdHpb(5212);
                 // Cell and secondary text are trimmed, but carrier text is written as it is.
                 text = text + cellBox.Text.Trim() + StringTable.StringTable.NTwBMPdHpb(5212);
@@ -210,11 +201,10 @@ namespace 行情提醒
             {
                 // Rows whose key cell is null or blank are skipped, such as the empty new-row
                 // placeholder.
-                bool flag2 = dataGridViewRow.Cells[StringTable.StringTable.NTwBMPdHpb(3342)].Value == null;
-                if (!flag2)
+                if (dataGridViewRow.Cells[StringTable.StringTable.NTwBMPdHpb(3342)].Value != null)
                 {
-                    string value3 = dataGridViewRow.Cells[StringTable.StringTable.NTwBMPdHpb(3342)].Value.ToString().Trim();
-                    if (value3.Length != 0)
+                    string code = dataGridViewRow.Cells[StringTable.StringTable.NTwBMPdHpb(3342)].Value.ToString().Trim();
+                    if (code.Length != 0)
                     {
                         text = GenerateGdvRowLine2File(dataGridViewRow);
                         streamWriter.WriteLine(text);

@@ -50,10 +50,8 @@ namespace 行情提醒
 					throw new Exception();
 				}
 				this.Size = new System.Drawing.Size(Convert.ToInt32(array[1]), Convert.ToInt32(array[2]));
-				text = (string)streamReader.ReadLine();
-				string text3 = text;
-				char[] array2 = new char[]{','};
-				array = text3.Split(array2);
+				text = streamReader.ReadLine();
+				array = text.Split(',');
 				this.ReminderCheckBox.Checked = Convert.ToBoolean(array[0]);
 				this.SoundCheckBox.Checked = Convert.ToBoolean(array[1]);
 				this.RepeatMinutesBox.Value = Convert.ToDecimal(array[2]);
@@ -67,10 +65,8 @@ namespace 行情提醒
 					TextBox secondaryBox = this.SecondaryTextBoxes[i];
 					ComboBox carrierBox = this.cbCarriers[i];
 					TextBox passwdBox = this.tbPasswds[i];
-					text = (string)streamReader.ReadLine();
-					string text4 = text;
-					array2 = new char[]{','};
-					array = text4.Split(array2);
+					text = streamReader.ReadLine();
+					array = text.Split(',');
 					checkBox.Checked = Convert.ToBoolean(array[0]);
 					carrierBox.Text = array[1];
 					cellBox.Text = array[2];
@@ -79,15 +75,13 @@ namespace 行情提醒
 					passwdBox.Text = Encoding.UTF8.GetString(Convert.FromBase64String(array[3]));
 					secondaryBox.Text = array[4];
 				}
-				text = (string)streamReader.ReadLine();
+				text = streamReader.ReadLine();
 				this.WarningIntervalBox.Value = Convert.ToDecimal(text);
-				text = (string)streamReader.ReadLine();
+				text = streamReader.ReadLine();
 				this.ShowAgreement = Convert.ToBoolean(text);
 				while ((text = streamReader.ReadLine()) != null)
 				{
-					string text5 = text;
-					char[] array3 = new char[]{','};
-					array = text5.Split(array3);
+					array = text.Split(',');
 					// Rows go in before the last row, which stays last, so each loaded row is at
 					// Count - 2 after the insert.
 					this.dataGridView1.Rows.Insert(this.dataGridView1.Rows.Count - 1, 1);
@@ -102,11 +96,7 @@ namespace 行情提醒
 			}
 			finally
 			{
-				StreamReader streamReader2 = streamReader;
-				if (streamReader2 != null)
-				{
-					streamReader2.Dispose();
-				}
+				streamReader.Dispose();
 			}
 		}
 

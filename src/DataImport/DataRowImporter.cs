@@ -8,7 +8,7 @@ namespace DataImport
 {
     partial class DataRowImporter
     {
-        object row;
+        DataGridViewRow row;
         string code;
 
         public DataRowImporter(DataGridViewRow e)
@@ -18,7 +18,7 @@ namespace DataImport
 
         public bool IsValueMissing()
         {
-            if (((DataGridViewRow)row).Cells["Number"].Value == null)
+            if (row.Cells["Number"].Value == null)
                 return true;
 
             return false;
@@ -32,7 +32,7 @@ namespace DataImport
         {
             string stockNo;
 
-            stockNo = ((DataGridViewRow)row).Cells["Number"].Value.ToString().Trim();
+            stockNo = row.Cells["Number"].Value.ToString().Trim();
             if (stockNo.Length != 5 && stockNo.Length != 6) return false;
 
             try
@@ -61,8 +61,8 @@ namespace DataImport
             codeNumber = int.Parse(code);
 
             isIndex = false;
-            if (((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(3328)].Value != null)
-                isIndex = bool.Parse(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(3328)].Value.ToString());
+            if (row.Cells[StringTable.StringTable.NTwBMPdHpb(3328)].Value != null)
+                isIndex = bool.Parse(row.Cells[StringTable.StringTable.NTwBMPdHpb(3328)].Value.ToString());
 
             // When the flag cell is true, the code is read as an index no matter its range; 300000
             // and above go to Shenzhen.
@@ -147,25 +147,25 @@ namespace DataImport
             // other count returns false and leaves the cells as they were.
             if (rsArray.Length != 52) return false;
 
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4166)].Value = rsArray[2];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value = rsArray[29];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value = rsArray[23];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4240)].Value = rsArray[30];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4262)].Value = rsArray[31];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value = rsArray[48];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = rsArray[34] + StringTable.StringTable.NTwBMPdHpb(4316);
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4166)].Value = rsArray[2];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value = rsArray[29];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value = rsArray[23];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4240)].Value = rsArray[30];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4262)].Value = rsArray[31];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value = rsArray[48];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = rsArray[34] + StringTable.StringTable.NTwBMPdHpb(4316);
 
             // When field 26 equals this marker, the value cell is copied from the cell set from
             // field 23, and its partner cell gets a fixed text.
             if (rsArray[26] == StringTable.StringTable.NTwBMPdHpb(4450))
             {
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value.ToString();
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4302)].Value = StringTable.StringTable.NTwBMPdHpb(4456);
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = row.Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value.ToString();
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4302)].Value = StringTable.StringTable.NTwBMPdHpb(4456);
             }
             else
             {
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = rsArray[26];
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4302)].Value = rsArray[28];
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = rsArray[26];
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4302)].Value = rsArray[28];
             }
 
             // Scales the figure into readable units, for example 250000000 becomes 2.5 with 亿 and
@@ -175,11 +175,11 @@ namespace DataImport
             {
                 decimal vol = Convert.ToDecimal(rsArray[37]);
                 if (vol >= 100000000)
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = (vol / 100000000).ToString(StringTable.StringTable.NTwBMPdHpb(4094)) + '亿';
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = (vol / 100000000).ToString(StringTable.StringTable.NTwBMPdHpb(4094)) + '亿';
                 else if (vol >= 10000)
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = (vol / 10000).ToString(StringTable.StringTable.NTwBMPdHpb(4094)) + '万';
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = (vol / 10000).ToString(StringTable.StringTable.NTwBMPdHpb(4094)) + '万';
                 else
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = vol.ToString(StringTable.StringTable.NTwBMPdHpb(4094));
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = vol.ToString(StringTable.StringTable.NTwBMPdHpb(4094));
             }
             catch { }
 
@@ -200,8 +200,8 @@ namespace DataImport
             // above zero.
             if (d >= 110000 && d < 140000)
             {
-                if (decimal.Parse(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value.ToString()) > 0)
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value.ToString() + StringTable.StringTable.NTwBMPdHpb(4056);
+                if (decimal.Parse(row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value.ToString()) > 0)
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value.ToString() + StringTable.StringTable.NTwBMPdHpb(4056);
                 return;
             }
 
@@ -209,14 +209,14 @@ namespace DataImport
             // left untouched.
             try
             {
-                decimal vol = Convert.ToDecimal(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value.ToString());
+                decimal vol = Convert.ToDecimal(row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value.ToString());
 
                 if (vol >= 100000000)
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = (vol / 100000000).ToString(StringTable.StringTable.NTwBMPdHpb(8266)) + '亿';
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = (vol / 100000000).ToString(StringTable.StringTable.NTwBMPdHpb(8266)) + '亿';
                 else if (vol >= 10000)
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = (vol / 10000).ToString(StringTable.StringTable.NTwBMPdHpb(8266)) + '万';
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = (vol / 10000).ToString(StringTable.StringTable.NTwBMPdHpb(8266)) + '万';
                 else if (vol > 0)
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = vol.ToString(StringTable.StringTable.NTwBMPdHpb(8278));
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = vol.ToString(StringTable.StringTable.NTwBMPdHpb(8278));
             }
             catch { }
         }
@@ -263,45 +263,45 @@ namespace DataImport
                 // Parsed only to check the layout: a value that is not a date throws, and
                 // ProcessRow turns that into a false result.
                 DateTime.Parse(rsArray[103]);
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value = rsArray[104];
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value = rsArray[104];
             }
             else if (rsArray.Length == 104)
             {
                 DateTime.Parse(rsArray[99]);
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value = rsArray[100];
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4110)].Value = rsArray[100];
             }
             else return false;
 
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4166)].Value = rsArray[9];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value = rsArray[61];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value = rsArray[73];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4240)].Value = rsArray[65];
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4262)].Value = rsArray[69];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4166)].Value = rsArray[9];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value = rsArray[61];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value = rsArray[73];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4240)].Value = rsArray[65];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4262)].Value = rsArray[69];
 
             // A zero in field 55 means there is no quote for that field, so the cell shows the
             // higher of the two prices already written.
             if (Convert.ToDecimal(rsArray[55]) == 0)
             {
-                if (decimal.Parse(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value.ToString()) > decimal.Parse(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value.ToString()))
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value.ToString();
+                if (decimal.Parse(row.Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value.ToString()) > decimal.Parse(row.Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value.ToString()))
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = row.Cells[StringTable.StringTable.NTwBMPdHpb(4188)].Value.ToString();
                 else
-                    ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value.ToString();
+                    row.Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = row.Cells[StringTable.StringTable.NTwBMPdHpb(4212)].Value.ToString();
             }
             else
             {
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = rsArray[55];
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4282)].Value = rsArray[55];
             }
 
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4302)].Value = rsArray[63] + StringTable.StringTable.NTwBMPdHpb(4316);
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4302)].Value = rsArray[63] + StringTable.StringTable.NTwBMPdHpb(4316);
 
             // When field 79 equals this marker, the amount is taken from field 67; otherwise field
             // 79 is used with the unit suffix.
             if (rsArray[79] == StringTable.StringTable.NTwBMPdHpb(4066))
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = rsArray[67];
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = rsArray[67];
             else
-                ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = rsArray[79] + StringTable.StringTable.NTwBMPdHpb(4316);
+                row.Cells[StringTable.StringTable.NTwBMPdHpb(4040)].Value = rsArray[79] + StringTable.StringTable.NTwBMPdHpb(4316);
 
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = rsArray[75];
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = rsArray[75];
 
             // Must run after the amount cell is filled, because it reads that cell back and
             // rewrites it.
@@ -318,7 +318,7 @@ namespace DataImport
         {
             if (!LoadQuote(ss)) return false;
 
-            ((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = FormatScaledAmount(((DataGridViewRow)row).Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value.ToString(), 10000);
+            row.Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value = FormatScaledAmount(row.Cells[StringTable.StringTable.NTwBMPdHpb(4322)].Value.ToString(), 10000);
 
             return true;
         }
@@ -326,7 +326,7 @@ namespace DataImport
         /// <summary>
         /// Reads the whole response as UTF-8. Failures throw to the caller.
         /// </summary>
-        private static string ReadRemoteText(object url)
+        private static string ReadRemoteText(string url)
         {
             HttpWebRequest webReq;
             HttpWebResponse webResp;
@@ -334,7 +334,7 @@ namespace DataImport
             StreamReader sr;
             string ret;
 
-            webReq = (HttpWebRequest)WebRequest.Create((string)url);
+            webReq = (HttpWebRequest)WebRequest.Create(url);
             using (webResp = (HttpWebResponse)webReq.GetResponse())
             {
                 sm = webResp.GetResponseStream();
