@@ -125,22 +125,11 @@ namespace DataImport
         bool LoadFiveDigitQuote()
         {
             string str;
-            HttpWebRequest webReq;
-            HttpWebResponse webResp;
-            Stream sm;
-            StreamReader sr;
             string rs;
             string[] rsArray;
 
             str = StringTable.StringTable.NTwBMPdHpb(3354) + code + StringTable.StringTable.NTwBMPdHpb(3632);
-            webReq = (HttpWebRequest)WebRequest.Create(str);
-            using (webResp = (HttpWebResponse)webReq.GetResponse())
-            {
-                sm = webResp.GetResponseStream();
-                Encoding encoding = Encoding.UTF8;
-                using (sr = new StreamReader(sm, encoding))
-                    rs = sr.ReadToEnd();
-            }
+            rs = ReadRemoteText(str);
             rsArray = rs.Split(new char[] { ',', ' ' });
 
             // The five-digit reply must split on commas and spaces into exactly 52 fields; any
